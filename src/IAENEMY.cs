@@ -34,6 +34,7 @@ public class IAENEMY : MonoBehaviour {
 		gpuño = false;
 		gpatada = false;
 		gokukit = false;
+		cotrolador.cpuño = false;
 	}
 
 	// Update is called once per frame
