@@ -93,7 +93,6 @@ namespace UnityEngine
 		public float x, y;
 		public Vector2(float x, float y) { this.x = x; this.y = y; }
 		public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
-		public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
 	}
 
 	public struct Vector3
@@ -152,7 +151,6 @@ namespace UnityEngine
 	{
 		public readonly Dictionary<string, bool> parameters = new Dictionary<string, bool>();
 		public void SetBool(string name, bool value) { parameters[name] = value; }
-		public bool GetBool(string name) { bool v; parameters.TryGetValue(name, out v); return v; }
 	}
 
 	public class Camera : Component
@@ -184,7 +182,7 @@ namespace UnityEngine
 		public static float deltaTime = 0.02f;
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Stationary, Ended, Canceled }
 
 	public struct Touch
 	{
