@@ -6,21 +6,21 @@ namespace GoogleMobileAds.Api
 {
     public class AdRequest
     {
-        public readonly List<string> Keywords = new List<string>();
-        public readonly Dictionary<string, string> Extras = new Dictionary<string, string>();
-        public Gender Gender { get; private set; }
-        public DateTime? Birthday { get; private set; }
-        public bool? TagForChildDirectedTreatment { get; private set; }
+        private readonly List<string> keywords = new List<string>();
+        private readonly Dictionary<string, string> extras = new Dictionary<string, string>();
+        private Gender gender;
+        private DateTime? birthday;
+        private bool? childDirected;
 
         public class Builder
         {
             private readonly AdRequest request = new AdRequest();
 
-            public Builder AddKeyword(string keyword) { request.Keywords.Add(keyword); return this; }
-            public Builder SetGender(Gender gender) { request.Gender = gender; return this; }
-            public Builder SetBirthday(DateTime birthday) { request.Birthday = birthday; return this; }
-            public Builder TagForChildDirectedTreatment(bool tag) { request.TagForChildDirectedTreatment = tag; return this; }
-            public Builder AddExtra(string key, string value) { request.Extras[key] = value; return this; }
+            public Builder AddKeyword(string keyword) { request.keywords.Add(keyword); return this; }
+            public Builder SetGender(Gender gender) { request.gender = gender; return this; }
+            public Builder SetBirthday(DateTime birthday) { request.birthday = birthday; return this; }
+            public Builder TagForChildDirectedTreatment(bool tag) { request.childDirected = tag; return this; }
+            public Builder AddExtra(string key, string value) { request.extras[key] = value; return this; }
             public AdRequest Build() { return request; }
         }
     }
