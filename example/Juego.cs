@@ -59,7 +59,7 @@ public static class Juego
 
 	public static void Cargar(int n)
 	{
-		Engine.scene.Clear();
+		Engine.Unload();
 		GUI.buttons.Clear();
 		Application.levelRequested = -1;
 		Input.touches = new Touch[0];

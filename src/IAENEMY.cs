@@ -65,7 +65,7 @@ public class IAENEMY : MonoBehaviour {
 			nuevopoder = false;
 		}
 
-		if (cotrolador.dc < 2) {
+		if (cotrolador.dc > -2 && cotrolador.dc < 2) {
 			animacion.SetBool("puño", true);
 			cotrolador.cpuño = true;
 		}

@@ -100,6 +100,12 @@ public class admobScript : MonoBehaviour {
         this.bannerView.Hide();
     }
 
+    // Destroys both ads with this component, so a reloaded scene does not pile up banners.
+    void OnDestroy() {
+        this.bannerView.Destroy();
+        this.interstitial.Destroy();
+    }
+
     // Called when an ad request has successfully loaded.
     public void HandleAdLoaded(object sender, EventArgs args) {        
         print("HandleAdLoaded event received.");

@@ -122,8 +122,8 @@ void Update ()
 		y = transform.position.y;
 		xc = cellposition.transform.position.x;
 		yc = cellposition.transform.position.y;
-		// Positive when the target is to the right; punches and kicks land only when this is below
-		// 2.
+		// Positive when the target is to the right; punches and kicks land only when the target is
+		// within 2 either way.
 		dc = xc - x;
 		
 		tocandopantalla();
@@ -424,7 +424,7 @@ Application.LoadLevel(3);
 			
 			
 				// A punch reaches the enemy only when the target is within 2 units.
-				if (dc < 2) {
+				if (dc > -2 && dc < 2) {
 					IAENEMY.gpuño = true;
 				}
 			
@@ -543,15 +543,15 @@ Application.LoadLevel(3);
 			animacion.SetBool("patada", true);
 			
 			
-				if (dc < 2) {
+				if (dc > -2 && dc < 2) {
 					IAENEMY.gpatada = true;
 				}
 						
 
 			}
-			// Reaching phase 1 needs kitotal above 50000; phase 3 then needs above 100000. No
-			// branch sets phase 2.
-			if  (presionandosy && kitotal > 50000 )
+			// Reaching phase 1 from phase 0 needs kitotal above 50000; phase 3 then needs above
+			// 100000. No branch sets phase 2.
+			if  (presionandosy && fasesy == 0 && kitotal > 50000 )
 			{
 				fasesy=1;
 			animacion.SetBool ("atras", false);

@@ -84,7 +84,7 @@ public class PruebasJuego
 		Juego.Cargar(4);
 		Jugar("botonpuño", "botonpatada");
 		Assert.Equal(1000, Vida<IAENEMY>("vidaenemigo"));
-		Jugar("botonarriba 4", "wait 60", "botonpuño", "botonpatada");
+		Jugar("botonarriba 3", "wait 73", "botonabajo 10", "botonpuño", "botonpatada");
 		Assert.Equal(998, Vida<IAENEMY>("vidaenemigo"));
 	}
 
@@ -94,13 +94,21 @@ public class PruebasJuego
 		Juego.Cargar(4);
 		Jugar("botonkit 700", "botonsy", "wait 50", "botonpoder1");
 		Assert.Equal(1, Cuantos("kameja2(Clone)"));
+
+		// In phase 3, transforming again with less than 100000 keeps phase 3.
+		Juego.Cargar(4);
+		Jugar("botonkit 1100", "botonsy", "wait 50");
+		for (int i = 0; i < 5; i++) Jugar("botonpoder1", "wait 60");
+		Jugar("botonkit", "botonsy", "wait 50", "botonpoder1");
+		Assert.Equal(6, Cuantos("kameja3(Clone)"));
+		Assert.Equal(0, Cuantos("kameja2(Clone)"));
 	}
 
 	[Fact]
 	public void ElPuñoEnemigoQuitaVidaYSegmentosHastaElNivel3()
 	{
 		Juego.Cargar(4);
-		Jugar("botonarriba 4", "wait 10000");
+		Jugar("botonarriba 3", "wait 73", "botonabajo 10", "wait 10000");
 		Assert.Equal(0, Cuantos("vida10"));
 		Assert.Equal(1, Cuantos("vida1"));
 		Assert.Equal(4, Juego.nivel);
@@ -119,7 +127,7 @@ public class PruebasJuego
 		Assert.Equal(1, Cuantos("podergara21(Clone)"));
 
 		Juego.Cargar(4);
-		Jugar("botonarriba 4", "wait 60", "botonpuño 1001", "wait 60");
+		Jugar("botonarriba 3", "wait 73", "botonabajo 10", "botonpuño 1001", "wait 60");
 		Assert.Equal(3, Juego.nivel);
 	}
 
@@ -149,5 +157,8 @@ public class PruebasJuego
 		Assert.Contains("HandleInterstitialLoaded event received.", lineas);
 		Assert.Single(lineas, "HandleInterstitialOpened event received");
 		Assert.Contains("Interstitial is not ready yet.", lineas);
+
+		Jugar("ShowBanner", "Jugar");
+		Assert.EndsWith("[ad] destroyed: banner ca-app-pub-XXXXXXXXXXXXXXXX/BANNER_AD_UNIT_ID (SmartBanner, Top)", salida.ToString().Trim().Split('\n')[^2].Trim());
 	}
 }

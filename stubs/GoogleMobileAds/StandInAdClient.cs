@@ -24,7 +24,7 @@ namespace GoogleMobileAds.Common
 
         public void ShowBannerView() { Console.WriteLine("[ad] shown: " + ad); }
         public void HideBannerView() { Console.WriteLine("[ad] hidden: " + ad); }
-        public void DestroyBannerView() { HideBannerView(); }
+        public void DestroyBannerView() { DestroyInterstitial(); }
 
         public bool IsLoaded() { return loaded; }
 
@@ -36,6 +36,6 @@ namespace GoogleMobileAds.Common
             listener.FireAdOpened();
         }
 
-        public void DestroyInterstitial() { loaded = false; }
+        public void DestroyInterstitial() { loaded = false; Console.WriteLine("[ad] destroyed: " + ad); }
     }
 }

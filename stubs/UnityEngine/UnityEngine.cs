@@ -230,6 +230,13 @@ namespace UnityEngine
 			foreach (MonoBehaviour s in g.components.OfType<MonoBehaviour>()) s.Call("OnTriggerEnter2D", other);
 		}
 
+		// Leaves the level: each script's OnDestroy, then an empty scene.
+		public static void Unload()
+		{
+			foreach (MonoBehaviour s in scene.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList()) s.Call("OnDestroy");
+			scene.Clear();
+		}
+
 		public static void Frame()
 		{
 			List<MonoBehaviour> scripts = scene.Where(g => !g.destroyed).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
