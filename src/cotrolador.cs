@@ -30,8 +30,8 @@ public class cotrolador : MonoBehaviour
 	public GameObject botonsy;
 	
    private BoxCollider2D ballaregion;
-	BoxCollider2D presiono;
-	BoxCollider2D presionob;
+	BoxCollider2D presionoarriba;
+	BoxCollider2D presionoabajo;
 	BoxCollider2D presionocubrir;
      BoxCollider2D presionoup;
      BoxCollider2D presionopuño;
@@ -96,8 +96,8 @@ public class cotrolador : MonoBehaviour
 		presionokit= botonkit.GetComponent<BoxCollider2D>();
 		presionopoder1 = botonpoder1.GetComponent<BoxCollider2D>();
 		presionopuño = botonpuño.GetComponent<BoxCollider2D>();
-     	presiono = botonarriba.GetComponent<BoxCollider2D>();
-      	presionob = botonabajo.GetComponent<BoxCollider2D>();
+     	presionoarriba = botonarriba.GetComponent<BoxCollider2D>();
+      	presionoabajo = botonabajo.GetComponent<BoxCollider2D>();
 		// Needs a scene object named "geminis"; Update throws without it.
 		cellposition = GameObject.Find("geminis");
         
@@ -352,8 +352,8 @@ Application.LoadLevel(3);
 		 Vector3 wp = Camera.main.ScreenToWorldPoint (Input.mousePosition);
  Vector2 touchPos = new Vector2(wp.x, wp.y);
 
-        bool presionando = presiono.OverlapPoint(touchPos);
-        bool presionandob = presionob.OverlapPoint(touchPos);
+        bool presionandoarriba = presionoarriba.OverlapPoint(touchPos);
+        bool presionandoabajo = presionoabajo.OverlapPoint(touchPos);
         bool presionandocubrir= presionocubrir.OverlapPoint(touchPos);
         bool presionandopuño = presionopuño.OverlapPoint(touchPos);
 		   bool presionandopoder1 = presionopoder1.OverlapPoint(touchPos);
@@ -362,7 +362,7 @@ Application.LoadLevel(3);
 			bool presionandosy = presionosy.OverlapPoint(touchPos);
 
 
-        	if (presionando && !tocado)
+        	if (presionandoarriba && !tocado)
 			{
 			animacion.SetBool("kameja", false);
 			animacion.SetBool("gmove", true);
@@ -377,7 +377,7 @@ Application.LoadLevel(3);
 			}
 			
 			
-		 if (presionandob && !tocado)
+		 if (presionandoabajo && !tocado)
 			{
 			animacion.SetBool("kameja", false);
 		
