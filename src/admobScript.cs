@@ -47,10 +47,10 @@ public class admobScript : MonoBehaviour {
 
     private void RequestInterstitial() {
 		// Interstitial ad unit identifier, kept separate from the banner unit.
-		string intad = "ca-app-pub-XXXXXXXXXXXXXXXX/INTERSTITIAL_AD_UNIT_ID";
+		string adUnit = "ca-app-pub-XXXXXXXXXXXXXXXX/INTERSTITIAL_AD_UNIT_ID";
 		
         // Create an interstitial.
-        this.interstitial = new InterstitialAd(intad);
+        this.interstitial = new InterstitialAd(adUnit);
         // Register for ad events.
         this.interstitial.AdLoaded += this.HandleInterstitialLoaded;
         // Same handler set as the banner, wired to the interstitial's own events.
